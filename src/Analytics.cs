@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class Analytics : MonoBehaviour
+{
+
+    public Analytics()
+    {
+    }
+
+    void Start ()
+    {
+        // Skip logging when no analytics instance is available.
+        if (GoogleAnalytics.instance)
+            GoogleAnalytics.instance.LogScreen("Main Game Screen");
+    }
+
+    void Update ()
+    {
+    }
+}
