@@ -2,11 +2,6 @@ using UnityEngine;
 
 public class Analytics : MonoBehaviour
 {
-
-    public Analytics()
-    {
-    }
-
     void Start ()
     {
         // Skip logging when no analytics instance is available.
