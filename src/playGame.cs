@@ -51,8 +51,7 @@ public class playGame : MonoBehaviour
 
 		touch = false;
 
-		// -1 equals SleepTimeout.NeverSleep, keeping the screen on.
-		Screen.sleepTimeout = -1;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 
 		
 		//facebook setup

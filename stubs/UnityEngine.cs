@@ -118,6 +118,7 @@ namespace UnityEngine
 	}
 
 	public static class Screen { public static int width = 480, height = 800, sleepTimeout; }
+	public static class SleepTimeout { public const int NeverSleep = -1; }
 
 	// Kept as key=value lines in PlayerPrefs.txt in the working folder.
 	public static class PlayerPrefs
