@@ -34,7 +34,7 @@ public class Tests
 		Assert.Equal(0, AudioListener.volume);
 		Time.timeScale = 0;
 		var started = Run(0, "Volume=0", "");
-		Assert.Equal((1f, 1f, SleepTimeout.NeverSleep), (AudioListener.volume, Time.timeScale, Screen.sleepTimeout));
+		Assert.Equal((1f, 1f, -1), (AudioListener.volume, Time.timeScale, Screen.sleepTimeout));
 		foreach (var call in new[] { "AdMobAndroid.init", "AdMobAndroid.createBanner", "LogScreen Main Menu", "PlayGameServices.authenticate", "FacebookAndroid.init True" })
 			Assert.Contains(call, started);
 	}
